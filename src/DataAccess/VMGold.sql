@@ -1,0 +1,16 @@
+-- The schema of VMGold.db and of each advisor's <DBName>.db. Tables only, no rows.
+CREATE TABLE IFAMast (IFAID INTEGER PRIMARY KEY, IFAName TEXT, EmailID TEXT, MobiNo TEXT, DomainName TEXT, CustID INTEGER, RMName TEXT,
+    AllowWMAccess INTEGER, AutoSubs INTEGER, GSTNumb TEXT, GSTRegiDate TEXT, GSTStatus TEXT, LastUpdatedOn INTEGER);
+CREATE TABLE UserMast (UserID INTEGER PRIMARY KEY, IFAID INTEGER, EmailID TEXT, Password TEXT, SecuQuestionID INTEGER, SecuAnswer TEXT);
+CREATE TABLE IFADistMast (IFAID INTEGER, DistID INTEGER, DistName TEXT, RegiID INTEGER, LoginID TEXT, Password TEXT);
+CREATE TABLE IFASupport (IFAID INTEGER PRIMARY KEY, SupportName TEXT, SupportEmail TEXT, SupportMobile TEXT);
+CREATE TABLE LicenseMast (IFAID INTEGER, DomainName TEXT, License TEXT, ExpiryDate TEXT);
+CREATE TABLE ServTaxMast (ServTaxID INTEGER PRIMARY KEY, FromDate TEXT, ServTaxRate REAL);
+CREATE TABLE CompanyMast (CompanyID INTEGER PRIMARY KEY, CompanyName TEXT, IsLife INTEGER);
+CREATE TABLE SalutationMast (SalutationID INTEGER PRIMARY KEY, Salutation TEXT);
+CREATE TABLE StateMast (StateID INTEGER PRIMARY KEY, StateName TEXT);
+CREATE TABLE SecuQuestionMast (SecuQuestionID INTEGER PRIMARY KEY, SecuQuestion TEXT);
+CREATE TABLE EmiBankMast (EmiBankID INTEGER PRIMARY KEY, BankName TEXT);
+CREATE TABLE MailText (MailTextID INTEGER PRIMARY KEY, Subject TEXT, Body TEXT);
+CREATE TABLE WCFAuthMast (AppID INTEGER, AppUserID TEXT, AppPassword TEXT);
+CREATE TABLE CSYSDAILY (LoginID INTEGER PRIMARY KEY, UserID TEXT, LoginDate TEXT);
