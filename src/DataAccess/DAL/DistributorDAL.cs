@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.Data;
 using Bralerio.AppServices.DataAccess.IDAL.VMGold.MF;
 using static Bralerio.AppServices.DataAccess.DAL.VMGold.MF.DBHelper;
@@ -10,47 +8,63 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
     {
         public DataTable GetAMCMastList()
         {
-            throw new NotImplementedException();
+            return GetDataTable(MainDB, "SELECT * FROM AMCMast ORDER BY AMCName");
         }
 
         public DataTable GetAMCList()
         {
-            throw new NotImplementedException();
+            return GetDataTable(MainDB, "SELECT AMCID, AMCName FROM AMCMast ORDER BY AMCName");
         }
 
         public DataTable GetAMCMastListForGST(string DBName)
         {
-            throw new NotImplementedException();
+            return GetDataTable(DBName, "SELECT AMCID, AMCName, GSTNumb, StateID FROM AMCMast ORDER BY AMCName");
         }
 
+        /// <summary>The ServTaxMast row in force on mDate (yyyy-MM-dd).</summary>
         public DataTable GetServTax(string mDate)
         {
-            throw new NotImplementedException();
+            return GetDataTable(MainDB, "SELECT * FROM ServTaxMast WHERE FromDate <= @mDate ORDER BY FromDate DESC LIMIT 1", P("@mDate", mDate));
         }
 
         public DataTable GetDistributorInvoices(string DBName)
         {
-            throw new NotImplementedException();
+            return GetDataTable(DBName, "SELECT * FROM STInvoLog ORDER BY STInvoLogID");
         }
 
         public DataTable GetDistributorInvoByInvoLogID(string invoLogID, string DBName)
         {
-            throw new NotImplementedException();
+            return GetDataTable(DBName, "SELECT * FROM STInvoLog WHERE STInvoLogID = @id", P("@id", invoLogID));
         }
 
         public void SaveIFAServiceTaxInvoiceLog(DataTable dtInfo)
         {
-            throw new NotImplementedException();
+            SaveInvoiceLog(dtInfo, MainDB);
         }
 
+        /// <summary>Saves the rows in the named database and returns them with their new ids.</summary>
         public DataSet SaveMFServiceTaxInvoiceLog(DataTable dtInfo, string DBName)
         {
-            throw new NotImplementedException();
+            return SaveInvoiceLog(dtInfo, DBName);
+        }
+
+        private static DataSet SaveInvoiceLog(DataTable dtInfo, string dbName)
+        {
+            return InTransaction(dbName, con =>
+            {
+                long first = 0, last = 0;
+                foreach (DataRow row in dtInfo.Rows)
+                {
+                    last = InsertRow(con, "STInvoLog", row, new[] { "STInvoLogID" });
+                    first = first == 0 ? last : first;
+                }
+                return Load(Command(con, "SELECT * FROM STInvoLog WHERE STInvoLogID BETWEEN @first AND @last ORDER BY STInvoLogID", P("@first", first), P("@last", last)));
+            });
         }
 
         public void DeleteDistributorInvoices(int STInvoLogID, string DBName)
         {
-            throw new NotImplementedException();
+            ExecuteNonQuery(DBName, "DELETE FROM STInvoLog WHERE STInvoLogID = @id", P("@id", STInvoLogID));
         }
     }
 }

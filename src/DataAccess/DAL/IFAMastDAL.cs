@@ -143,9 +143,10 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
             throw new NotImplementedException();
         }
 
+        /// <summary>The ServTaxMast rate in force today (0 when none).</summary>
         public double getServiceTax()
         {
-            throw new NotImplementedException();
+            return Convert.ToDouble(ExecuteScalar(MainDB, "SELECT ServTaxRate FROM ServTaxMast WHERE FromDate <= date('now', 'localtime') ORDER BY FromDate DESC LIMIT 1"));
         }
 
         public DataSet FetchInvoDeta(String StartDate)
