@@ -26,6 +26,24 @@ namespace VMGold.MF.Tests
             Sql(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "VMGold.sql")), name, SqliteOpenMode.ReadWriteCreate);
         }
 
+        /// <summary>A table of the name with the columns ("A,B") and the values, row by row.</summary>
+        protected static DataTable Table(string name, string columns, params object[] values)
+        {
+            DataTable table = new DataTable(name);
+            foreach (string column in columns.Split(','))
+                table.Columns.Add(column);
+            for (int i = 0; i < values.Length; i += table.Columns.Count)
+                table.Rows.Add(values[i..(i + table.Columns.Count)]);
+            return table;
+        }
+
+        protected static DataSet Set(params DataTable[] tables)
+        {
+            DataSet set = new DataSet();
+            set.Tables.AddRange(tables);
+            return set;
+        }
+
         /// <summary>The one row of a table.</summary>
         protected static DataRow One(DataTable table)
         {

@@ -93,26 +93,44 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
             }
         }
 
-        /// <summary>
-        /// Inserts the row's columns (but those in skip) and the extra parameters into table;
-        /// returns the new rowid.
-        /// </summary>
+        /// <summary>Inserts the row's columns (but those in skip) and the extras; returns the new rowid.</summary>
         public static long InsertRow(SqliteConnection con, string table, DataRow row, string[] skip, params SqliteParameter[] extra)
+        {
+            string[] cols;
+            SqliteCommand cmd = RowCommand(con, row, skip, extra, out cols);
+            string[] names = Array.ConvertAll(cols, c => "@p" + Array.IndexOf(cols, c));
+            cmd.CommandText = "INSERT INTO " + Quote(table) + " (" + string.Join(", ", cols) + ") VALUES (" + string.Join(", ", names) + "); SELECT last_insert_rowid();";
+            return (long)cmd.ExecuteScalar();
+        }
+
+        /// <summary>
+        /// Sets the row's other columns (and the extras) on the table's row whose key column holds
+        /// the row's key value; returns the count of rows changed.
+        /// </summary>
+        public static int UpdateRow(SqliteConnection con, string table, DataRow row, string key, params SqliteParameter[] extra)
+        {
+            string[] cols;
+            SqliteCommand cmd = RowCommand(con, row, new[] { key }, extra, out cols);
+            string[] sets = Array.ConvertAll(cols, c => c + " = @p" + Array.IndexOf(cols, c));
+            cmd.Parameters.Add(P("@key", row[key]));
+            cmd.CommandText = "UPDATE " + Quote(table) + " SET " + string.Join(", ", sets) + " WHERE " + Quote(key) + " = @key";
+            return cmd.ExecuteNonQuery();
+        }
+
+        private static SqliteCommand RowCommand(SqliteConnection con, DataRow row, string[] skip, SqliteParameter[] extra, out string[] cols)
         {
             SqliteCommand cmd = con.CreateCommand();
             foreach (DataColumn col in row.Table.Columns)
-                if (Array.IndexOf(skip, col.ColumnName) < 0 && Array.Exists(extra, p => p.ParameterName == "@" + col.ColumnName) == false)
+                if (Array.IndexOf(skip, col.ColumnName) < 0 && !Array.Exists(extra, p => p.ParameterName == "@" + col.ColumnName))
                     cmd.Parameters.Add(P("@" + col.ColumnName, row[col]));
             cmd.Parameters.AddRange(extra);
-            string[] cols = new string[cmd.Parameters.Count], names = new string[cols.Length];
+            cols = new string[cmd.Parameters.Count];
             for (int i = 0; i < cols.Length; i++)
             {
-                names[i] = "@p" + i;
                 cols[i] = Quote(cmd.Parameters[i].ParameterName.Substring(1));
-                cmd.Parameters[i].ParameterName = names[i];
+                cmd.Parameters[i].ParameterName = "@p" + i;
             }
-            cmd.CommandText = "INSERT INTO " + Quote(table) + " (" + string.Join(", ", cols) + ") VALUES (" + string.Join(", ", names) + "); SELECT last_insert_rowid();";
-            return (long)cmd.ExecuteScalar();
+            return cmd;
         }
 
         /// <summary>A table or column name that comes from a caller's DataTable, quoted.</summary>
