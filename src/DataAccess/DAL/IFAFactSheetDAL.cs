@@ -14,9 +14,9 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
         private const string InIFAIDs = " ',' || @ifaids || ',' LIKE '%,' || IFAID || ',%' ";
         private const string InMonth = " (@MonId = 0 OR CAST(strftime('%Y%m', {0}) AS INTEGER) = @MonId) ";
 
-        private static DataSet Report(int type, string from, string totals, params SqliteParameter[] ps)
+        private static DataSet Report(int type, string from, string groupBy, string totals, params SqliteParameter[] ps)
         {
-            return GetDataSet(MainDB, type == 1 ? "SELECT * " + from : "SELECT " + totals + " " + from + " GROUP BY " + totals.Substring(0, totals.IndexOf(", COUNT")), ps);
+            return GetDataSet(MainDB, type == 1 ? "SELECT * " + from : "SELECT " + groupBy + ", " + totals + " " + from + " GROUP BY " + groupBy, ps);
         }
 
         public DataSet GetIFAFactSheet(int IFAID, int DistId)
@@ -39,27 +39,27 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
         public DataSet GetIFAMISDetails(int type, string category, string ifaids, int MonId)
         {
             return Report(type, "FROM AUMData WHERE" + InIFAIDs + "AND (IFNULL(@category, '') = '' OR AssetClass = @category) AND" + string.Format(InMonth, "AUMDate"),
-                "IFAID, AssetClass, COUNT(*) Folios, SUM(Units) Units, SUM(AUM) AUM", P("@ifaids", ifaids), P("@category", category), P("@MonId", MonId));
+                "IFAID, AssetClass", "COUNT(*) Folios, SUM(Units) Units, SUM(AUM) AUM", P("@ifaids", ifaids), P("@category", category), P("@MonId", MonId));
         }
 
         /// <summary>AutoAUMLog requests of the advisors in the month; category is a Flag (empty: all).</summary>
         public DataSet GetIFAAutoUtilityDetails(int type, string category, string ifaids, int MonId)
         {
             return Report(type, "FROM AutoAUMLog WHERE" + InIFAIDs + "AND (IFNULL(@category, '') = '' OR Flag = @category) AND" + string.Format(InMonth, "RequDate"),
-                "IFAID, Flag, COUNT(*) Requests", P("@ifaids", ifaids), P("@category", category), P("@MonId", MonId));
+                "IFAID, Flag", "COUNT(*) Requests", P("@ifaids", ifaids), P("@category", category), P("@MonId", MonId));
         }
 
         public DataSet GetIFAAutoUtilitySummary(string ifaids, string RequDate, int ReportType)
         {
             return Report(ReportType, "FROM AutoAUMLog WHERE" + InIFAIDs + "AND RequDate = @RequDate",
-                "IFAID, Flag, ProcessStatus, COUNT(*) Requests", P("@ifaids", ifaids), P("@RequDate", RequDate));
+                "IFAID, Flag, ProcessStatus", "COUNT(*) Requests", P("@ifaids", ifaids), P("@RequDate", RequDate));
         }
 
         /// <summary>The folios (AutoReconLog) of the AUM requests made on RequDate.</summary>
         public DataSet GetIFAAutoAUMRecoReport(string ifaids, string RequDate, int ReportType)
         {
             return Report(ReportType, "FROM AutoReconLog WHERE" + InIFAIDs + "AND AutoRefID IN (SELECT AutoAUMID FROM AutoAUMLog WHERE Flag = 'A' AND RequDate = @RequDate)",
-                "IFAID, Status, COUNT(*) Folios", P("@ifaids", ifaids), P("@RequDate", RequDate));
+                "IFAID, Status", "COUNT(*) Folios", P("@ifaids", ifaids), P("@RequDate", RequDate));
         }
 
         /// <summary>Writes the advisor's IFASupport row and returns it as saved.</summary>
