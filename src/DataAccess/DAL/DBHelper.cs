@@ -98,7 +98,9 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
         {
             string[] cols;
             SqliteCommand cmd = RowCommand(con, row, skip, extra, out cols);
-            string[] names = Array.ConvertAll(cols, c => "@p" + Array.IndexOf(cols, c));
+            string[] names = new string[cols.Length];
+            for (int i = 0; i < cols.Length; i++)
+                names[i] = "@p" + i;
             cmd.CommandText = "INSERT INTO " + Quote(table) + " (" + string.Join(", ", cols) + ") VALUES (" + string.Join(", ", names) + "); SELECT last_insert_rowid();";
             return (long)cmd.ExecuteScalar();
         }
@@ -111,7 +113,9 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
         {
             string[] cols;
             SqliteCommand cmd = RowCommand(con, row, new[] { key }, extra, out cols);
-            string[] sets = Array.ConvertAll(cols, c => c + " = @p" + Array.IndexOf(cols, c));
+            string[] sets = new string[cols.Length];
+            for (int i = 0; i < cols.Length; i++)
+                sets[i] = cols[i] + " = @p" + i;
             cmd.Parameters.Add(P("@key", row[key]));
             cmd.CommandText = "UPDATE " + Quote(table) + " SET " + string.Join(", ", sets) + " WHERE " + Quote(key) + " = @key";
             return cmd.ExecuteNonQuery();
