@@ -229,7 +229,8 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
         /// <summary>The ServTaxMast rate in force today (0 when none).</summary>
         public double getServiceTax()
         {
-            return Convert.ToDouble(ExecuteScalar(MainDB, "SELECT ServTaxRate FROM ServTaxMast WHERE FromDate <= date('now', 'localtime') ORDER BY FromDate DESC LIMIT 1"));
+            DataTable rate = new LookUpDAL().GetServTaxRate();
+            return rate.Rows.Count == 0 ? 0 : Convert.ToDouble(rate.Rows[0]["ServTaxRate"]);
         }
 
         private const string AdvisorByMobiOrCustID = "(SELECT IFAID FROM IFAMast WHERE MobiNo = @v OR CustID = @v)";

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using Bralerio.AppServices.DataAccess.IDAL.VMGold.MF;
 using static Bralerio.AppServices.DataAccess.DAL.VMGold.MF.DBHelper;
@@ -29,7 +30,7 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
         /// <summary>The ServTaxMast row in force today.</summary>
         public DataTable GetServTaxRate()
         {
-            return GetDataTable(MainDB, "SELECT * FROM ServTaxMast WHERE FromDate <= date('now', 'localtime') ORDER BY FromDate DESC LIMIT 1");
+            return new DistributorDAL().GetServTax(DateTime.Today.ToString("yyyy-MM-dd"));
         }
 
         public DataTable GetEmiBankMast()
