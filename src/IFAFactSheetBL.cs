@@ -19,8 +19,8 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// </summary>
         public IIFAFactSheetDAL GetIFAFactSheetDAL()
         {            
-            WMDALFactory objDAL = new WMDALFactory();
-            return objDAL.GetIIFAFactSheet();
+            WMDALFactory factory = new WMDALFactory();
+            return factory.GetIIFAFactSheet();
         }
         /// <summary>
         /// Passes the advisor and distributor ids through as given. Any filtering on zero or
@@ -50,8 +50,8 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// </summary>
         public IIFAFactSheetDAL GetIFAMISSummaryDAL()
         {
-            WMDALFactory objDAL = new WMDALFactory();
-            return objDAL.GetIFAMISSummary();
+            WMDALFactory factory = new WMDALFactory();
+            return factory.GetIFAMISSummary();
         }
         /// <summary>
         /// The advisor ids arrive as one string. Its format and splitting are left to the data
@@ -119,8 +119,8 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// </summary>
         public IIFAFactSheetDAL GetIFAMISDetailsDAL()
         {
-            WMDALFactory objDAL = new WMDALFactory();
-            return objDAL.GetIFAMISDetails();
+            WMDALFactory factory = new WMDALFactory();
+            return factory.GetIFAMISDetails();
         }
         public System.Data.DataSet GetIFAMISDetails(int type, string category, string ifaids, int MonId)
         {
@@ -162,8 +162,8 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// </summary>
         public IIFAFactSheetDAL UpdateSupportDetails()
         {
-            WMDALFactory objDAL = new WMDALFactory();
-            return objDAL.GetIIFAFactSheet();
+            WMDALFactory factory = new WMDALFactory();
+            return factory.GetIIFAFactSheet();
         }
         /// <summary>
         /// Hands the caller's row straight to the data layer. Whatever the data layer sends back is
@@ -193,8 +193,8 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// </summary>
         public IIFAFactSheetDAL GetIFAImportLog()
         {
-            WMDALFactory objDAL = new WMDALFactory();
-            return objDAL.GetIIFAFactSheet();
+            WMDALFactory factory = new WMDALFactory();
+            return factory.GetIIFAFactSheet();
         }
         public System.Data.DataSet GetIFAImportLog(int IFAID)
         {

@@ -88,8 +88,8 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// </summary>
         public IIFAMastDAL GetIFAMastDAL()
         {
-            WMDALFactory objDAL = new WMDALFactory();
-            return objDAL.GetIFAMast();
+            WMDALFactory factory = new WMDALFactory();
+            return factory.GetIFAMast();
         }
 
 
