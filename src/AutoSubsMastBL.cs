@@ -86,7 +86,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// RTA and Flag go through as raw strings, so the caller must supply values the DAL
         /// understands.
         /// </summary>
-        public DataSet GetRTASummaryDetailDeta(System.DateTime RequDate, string RTA, string Flag)
+        public DataSet GetRTASummaryDetailDeta(DateTime RequDate, string RTA, string Flag)
         {
             IAutoSubsMastDAL objDB = null;
             try
@@ -158,7 +158,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
             }
         }
 
-        public System.Data.DataSet GetAUMPendingAUMFileReceFlag()
+        public DataSet GetAUMPendingAUMFileReceFlag()
         {
             IAutoSubsMastDAL objDB = null;
             try

@@ -26,7 +26,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// Passes the advisor and distributor ids through as given. Any filtering on zero or
         /// missing ids happens in the data layer, not here.
         /// </summary>
-        public System.Data.DataSet GetIFAFactSheet(int IFAID, int DistId)
+        public DataSet GetIFAFactSheet(int IFAID, int DistId)
         {
             IIFAFactSheetDAL objDAL = null;
             try
@@ -57,7 +57,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// The advisor ids arrive as one string. Its format and splitting are left to the data
         /// layer.
         /// </summary>
-        public System.Data.DataSet GetIFAMISSummary(string ifaids)
+        public DataSet GetIFAMISSummary(string ifaids)
         {
             IIFAFactSheetDAL objDAL = null;
             try
@@ -78,7 +78,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// Reuses the MIS summary data-layer object rather than the fact-sheet one. The date goes
         /// through as a string, so its parsing and validation happen below this layer.
         /// </summary>
-        public System.Data.DataSet GetIFAAutoUtilitySummary(string ifaids, string RequDate, int ReportType)
+        public DataSet GetIFAAutoUtilitySummary(string ifaids, string RequDate, int ReportType)
         {
             IIFAFactSheetDAL objDAL = null;
             try
@@ -95,7 +95,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
                 objDAL = null;
             }
         }
-        public System.Data.DataSet GetIFAAutoAUMRecoReport(string ifaids, string RequDate, int ReportType)
+        public DataSet GetIFAAutoAUMRecoReport(string ifaids, string RequDate, int ReportType)
         {
             IIFAFactSheetDAL objDAL = null;
             try
@@ -122,7 +122,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
             WMDALFactory factory = new WMDALFactory();
             return factory.GetIFAMISDetails();
         }
-        public System.Data.DataSet GetIFAMISDetails(int type, string category, string ifaids, int MonId)
+        public DataSet GetIFAMISDetails(int type, string category, string ifaids, int MonId)
         {
             IIFAFactSheetDAL objDAL = null;
             try
@@ -139,7 +139,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
                 objDAL = null;
             }
         }
-        public System.Data.DataSet GetIFAAutoUtilityDetails(int type, string category, string ifaids, int MonId)
+        public DataSet GetIFAAutoUtilityDetails(int type, string category, string ifaids, int MonId)
         {
             IIFAFactSheetDAL objDAL = null;
             try
@@ -169,7 +169,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// Hands the caller's row straight to the data layer. Whatever the data layer sends back is
         /// returned as the resulting DataSet.
         /// </summary>
-        public System.Data.DataSet UpdateSupportDetails(System.Data.DataRow mRow)
+        public DataSet UpdateSupportDetails(DataRow mRow)
         {
             IIFAFactSheetDAL objDAL = null;
             try
@@ -196,7 +196,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
             WMDALFactory factory = new WMDALFactory();
             return factory.GetIIFAFactSheet();
         }
-        public System.Data.DataSet GetIFAImportLog(int IFAID)
+        public DataSet GetIFAImportLog(int IFAID)
         {
             IIFAFactSheetDAL objDAL = null;
             try
@@ -217,7 +217,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// <summary>
         /// The name is in capitals because it matches the data-layer method it forwards to.
         /// </summary>
-        public System.Data.DataSet GETDISTRIBUTOR(int IFAID, int DISTID)
+        public DataSet GETDISTRIBUTOR(int IFAID, int DISTID)
         {
             IIFAFactSheetDAL objDAL = null;
             try
@@ -234,7 +234,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
                 objDAL = null;
             }
         }
-        public System.Data.DataSet GetAssetClassWiseDataCount(int IFAID)
+        public DataSet GetAssetClassWiseDataCount(int IFAID)
         {
             IIFAFactSheetDAL objDAL = null;
             try

@@ -45,7 +45,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// The key is typed as object, so its type must match what the data layer expects. A
         /// mismatch would only show up below this layer.
         /// </summary>
-        public System.Data.DataRow GetMasterRow(object primaryKey)
+        public DataRow GetMasterRow(object primaryKey)
         {
             IIFAMastDAL objDAL = null;
             try

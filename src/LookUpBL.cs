@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF;
 using Bralerio.AppServices.DataAccess.IDAL.VMGold.MF;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
@@ -55,11 +56,11 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// This function creates the object instance of the lookup data access
         /// </summary>
         /// <returns>ILookUpDAL</returns>
-        private  Bralerio.AppServices.DataAccess.IDAL.VMGold.MF.ILookUpDAL GetLookupDAL()
+        private ILookUpDAL GetLookupDAL()
         {
             // The factory decides which concrete data access class is returned; this class depends
             // only on the interface.
-            Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF.WMDALFactory daoFactory = new Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF.WMDALFactory();
+            WMDALFactory daoFactory = new WMDALFactory();
             return daoFactory.GetLookupDAL();
         }        
 
