@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using Bralerio.AppServices.DataAccess.DALFactory.VMGold.MF;
 using Bralerio.AppServices.DataAccess.IDAL.VMGold.MF;
 
