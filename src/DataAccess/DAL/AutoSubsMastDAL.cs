@@ -17,11 +17,14 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
         private const string AllDistributors = "IFNULL(@DistID, '') IN (0, '', '0')";
         private const string Registrar = "CASE d.RegiID WHEN 1 THEN 'CAMS' WHEN 2 THEN 'KARVY' END";
 
-        /// <summary>RTA rows whose WM row is missing or holds other units.</summary>
-        private const string MismatchedRTA = @" FROM AUMData r LEFT JOIN AUMData w ON w.Source = 'WM' AND w.IFAID = r.IFAID AND w.FoliNumb = r.FoliNumb AND w.FundID = r.FundID
-            WHERE r.Source = 'RTA' AND r.IFAID = @IFAID AND (" + AllDistributors + @" OR r.DistID = @DistID) AND instr(r.FoliNumb, IFNULL(@filt, '')) > 0
-            AND (w.AUMID IS NULL OR w.Units <> r.Units)";
+        /// <summary>The advisor's folios of the distributor that contain filt, in the AUMData rows aliased {0} ("r." etc.).</summary>
+        private const string FolioFilter = "{0}IFAID = @IFAID AND (" + AllDistributors + " OR {0}DistID = @DistID) AND instr({0}FoliNumb, IFNULL(@filt, '')) > 0";
 
+        /// <summary>RTA rows whose WM row is missing or holds other units.</summary>
+        private static readonly string MismatchedRTA = @" FROM AUMData r LEFT JOIN AUMData w ON w.Source = 'WM' AND w.IFAID = r.IFAID AND w.FoliNumb = r.FoliNumb AND w.FundID = r.FundID
+            WHERE r.Source = 'RTA' AND " + string.Format(FolioFilter, "r.") + " AND (w.AUMID IS NULL OR w.Units <> r.Units)";
+
+        /// <summary>The parameters of FolioFilter.</summary>
         private static SqliteParameter[] Folios(string IFAID, object DistID, string filtCondition)
         {
             return new[] { P("@IFAID", IFAID), P("@DistID", DistID), P("@filt", filtCondition) };
@@ -213,7 +216,7 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
         /// <summary>WM rows with no RTA row of the same folio and fund.</summary>
         public DataSet GetMismatchedWMFolioOnly(string IFAID, int DistID, string filtCondition)
         {
-            return GetDataSet(MainDB, @"SELECT w.* FROM AUMData w WHERE w.Source = 'WM' AND w.IFAID = @IFAID AND (" + AllDistributors + @" OR w.DistID = @DistID) AND instr(w.FoliNumb, IFNULL(@filt, '')) > 0
+            return GetDataSet(MainDB, @"SELECT w.* FROM AUMData w WHERE w.Source = 'WM' AND " + string.Format(FolioFilter, "w.") + @"
                 AND NOT EXISTS (SELECT 1 FROM AUMData r WHERE r.Source = 'RTA' AND r.IFAID = w.IFAID AND r.FoliNumb = w.FoliNumb AND r.FundID = w.FundID) ORDER BY w.FoliNumb",
                 Folios(IFAID, DistID, filtCondition));
         }
@@ -232,7 +235,7 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
 
         public void FreezeAUM(string IFAID, string DistID, string filtCondition)
         {
-            ExecuteNonQuery(MainDB, "UPDATE AUMData SET Frozen = 1 WHERE Source = 'RTA' AND IFAID = @IFAID AND (" + AllDistributors + " OR DistID = @DistID) AND instr(FoliNumb, IFNULL(@filt, '')) > 0",
+            ExecuteNonQuery(MainDB, "UPDATE AUMData SET Frozen = 1 WHERE Source = 'RTA' AND " + string.Format(FolioFilter, ""),
                 Folios(IFAID, DistID, filtCondition));
         }
 
