@@ -1,5 +1,6 @@
 using System.Data;
 using Bralerio.AppServices.DataAccess.IDAL.VMGold.MF;
+using Microsoft.Data.Sqlite;
 using static Bralerio.AppServices.DataAccess.DAL.VMGold.MF.DBHelper;
 
 namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
@@ -20,7 +21,7 @@ namespace Bralerio.AppServices.DataAccess.DAL.VMGold.MF
             });
         }
 
-        internal static void SaveDetails(Microsoft.Data.Sqlite.SqliteConnection con, DataSet detailData, long ifaid)
+        internal static void SaveDetails(SqliteConnection con, DataSet detailData, long ifaid)
         {
             if (detailData == null)
                 return;
