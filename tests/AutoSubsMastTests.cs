@@ -26,7 +26,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job23_AutoSubscribedAdvisorsLoginsAndRMs()
+        public void AutoSubscribedAdvisorsLoginsAndRMs()
         {
             Sql(Advisors + "INSERT INTO RMMast VALUES ('Kiran', 'k@x.in', 'Sam', 's@x.in'); INSERT INTO UserMast (IFAID, EmailID) VALUES (1, 'a@x.in');");
             Assert.Equal(new[] { "Asha" }, Column(bl.GetAutoSubsIFAListDeta(), "IFAName"));
@@ -43,7 +43,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job24_RequestsLeaveThePendingListOnceUpdated()
+        public void RequestsLeaveThePendingListOnceUpdated()
         {
             Sql(Advisors + "INSERT INTO AUMData (IFAID, AUMDate, Source) VALUES (1, '2026-03-01', 'RTA'), (1, '2026-04-01', 'WM');");
             bl.SetAutoAUMRequest("1", "A");
@@ -77,7 +77,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job25_FolioReconciliationTellsDifferingUnitsFromAMatch()
+        public void FolioReconciliationTellsDifferingUnitsFromAMatch()
         {
             Sql(Advisors + Folios + "INSERT INTO AutoAUMLog (AutoAUMID, IFAID, Flag) VALUES (5, 1, 'A');");
             Assert.Equal(new[] { "F2", "F3'X" }, Column(bl.GetMismatchedFolio("1", 0, ""), "FoliNumb"));
@@ -100,7 +100,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job26_CamsRequestIsNotListedAsKarvy()
+        public void CamsRequestIsNotListedAsKarvy()
         {
             Sql(Advisors + "INSERT INTO AutoAUMLog (AutoAUMID, IFAID, DistID, Flag, RequDate) VALUES (1, 1, 10, 'A', '2026-05-01'), (2, 1, 20, 'A', '2026-05-01');");
             Assert.Equal(new[] { "1" }, Column(bl.GetCAMSRequestData(), "AutoAUMID"));
@@ -113,7 +113,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job27_SipInceptionRequests()
+        public void SipInceptionRequests()
         {
             Sql(Advisors + Folios);
             Assert.Equal(new[] { "Alpha AMC" }, Column(bl.GetSIPAMCListForInceptionRequest("1", "0", "RTA"), "AMCName"));
@@ -124,7 +124,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job28_UploadErrorAndImportLogs()
+        public void UploadErrorAndImportLogs()
         {
             Sql("INSERT INTO ImportLog (IFAID, RegiID, ReferenceNo, Status) VALUES (1, 1, 'R1', 'Imported'), (1, 2, 'R1', 'Failed');");
             bl.SaveLog("L1", "Uploaded", "a.zip", null);

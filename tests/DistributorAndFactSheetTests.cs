@@ -19,7 +19,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job4_SupportContactSavedAndReadBack()
+        public void SupportContactSavedAndReadBack()
         {
             DataTable support = new DataTable();
             foreach (string column in new[] { "IFAID", "SupportName", "SupportEmail", "SupportMobile" })
@@ -32,7 +32,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job7_AMCLists()
+        public void AMCLists()
         {
             Sql("INSERT INTO AMCMast VALUES (1, 'Beta AMC', '29AAA', 29), (2, 'Alpha AMC', '27BBB', 27)");
             CreateDb("IFA9");
@@ -44,7 +44,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job8_ServiceTaxInForceOnTheDayANewRateStartsAndTheDayBefore()
+        public void ServiceTaxInForceOnTheDayANewRateStartsAndTheDayBefore()
         {
             Sql("INSERT INTO ServTaxMast VALUES (1, '2016-06-01', 15), (2, '2017-07-01', 18)");
             DistributorBL bl = new DistributorBL();
@@ -54,7 +54,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job9_DistributorInvoicesSavedListedAndDeleted()
+        public void DistributorInvoicesSavedListedAndDeleted()
         {
             CreateDb("IFA9");
             DistributorBL bl = new DistributorBL();
@@ -68,7 +68,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job10_FactSheetForAllDistributorsOrOne()
+        public void FactSheetForAllDistributorsOrOne()
         {
             Sql(@"INSERT INTO IFAMast (IFAID, IFAName) VALUES (1, 'Asha');
                   INSERT INTO IFADistMast VALUES (1, 10, 'ARN-10', 1, 'l1', 'p'), (1, 20, 'ARN-20', 2, 'l2', 'p');
@@ -87,7 +87,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job11_MISSummaryAndDetailsTakeOnlyTheListedAdvisors()
+        public void MISSummaryAndDetailsTakeOnlyTheListedAdvisors()
         {
             Sql(@"INSERT INTO AUMData (IFAID, AssetClass, Units, AUM, AUMDate, Source) VALUES
                     (1, 'Equity', 1, 100, '2026-01-05', 'RTA'), (12, 'Equity', 2, 200, '2026-02-05', 'RTA'), (2, 'Equity', 4, 400, '2026-01-05', 'RTA');");
@@ -99,7 +99,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job12_AutoUtilityAndReconciliationReports()
+        public void AutoUtilityAndReconciliationReports()
         {
             Sql(@"INSERT INTO AutoAUMLog (AutoAUMID, IFAID, Flag, RequDate, ProcessStatus) VALUES
                     (1, 1, 'A', '2026-03-01', 'Done'), (2, 1, 'S', '2026-03-01', 'Pending'), (3, 1, 'A', '2026-04-01', 'Done');

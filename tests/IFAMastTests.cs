@@ -12,7 +12,7 @@ namespace VMGold.MF.Tests
             (1, 'Asha', 'a@x.in', '901', 'asha', 501), (2, 'Ravi', 'r@x.in', '902', 'ravi', 502);";
 
         [Fact]
-        public void Job13_MasterDetailSaveUpdatesAnExistingAdvisorWithoutAddingOne()
+        public void MasterDetailSaveUpdatesAnExistingAdvisorWithoutAddingOne()
         {
             string ifaid = bl.MasterDetailSave(Table("IFAMast", "IFAName", "Asha").Rows[0], Set(Table("UserMast", "EmailID,Password", "a@x.in", "p1")));
             Assert.Equal(ifaid, bl.MasterDetailSave(Table("IFAMast", "IFAID,IFAName", ifaid, "Asha Advisors").Rows[0], Set(Table("UserMast", "EmailID,Password", "b@x.in", "p2"))));
@@ -29,7 +29,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job14_EmailHeldByAnotherAdvisorIsNotUniqueButTheAdvisorsOwnIs()
+        public void EmailHeldByAnotherAdvisorIsNotUniqueButTheAdvisorsOwnIs()
         {
             Sql(Advisors);
             Assert.Equal("1", bl.GetUniqEmailIDMobi("a@x.in", 1, "E"));
@@ -40,7 +40,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job15_OtpMatchesOnlyItsOwnKind()
+        public void OtpMatchesOnlyItsOwnKind()
         {
             int id = int.Parse(bl.SaveOtpDetails("1111", "2222"));
             Assert.Equal("1", bl.GetOtpDetails(id, 1, "1111"));
@@ -49,7 +49,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job16_PlansModulesAddonsAndPricing()
+        public void PlansModulesAddonsAndPricing()
         {
             Sql(@"INSERT INTO PlanMast VALUES (1, 'Gold', 'Y', 1000), (2, 'Lite', 'M', 100);
                   INSERT INTO AddonMast VALUES (1, 1, 'M', 1, 'Reports', 50), (2, 1, 'S', 1, 'Support', 20), (3, 2, 'M', 1, 'Other', 5);
@@ -64,7 +64,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job17_Subscriptions()
+        public void Subscriptions()
         {
             Sql(Advisors + @"INSERT INTO PlanMast VALUES (1, 'Gold', 'Y', 1000), (2, 'Lite', 'Y', 100);
                 INSERT INTO AddonMast VALUES (1, 1, 'M', 1, 'Reports', 50), (2, 1, 'S', 1, 'Support', 20); INSERT INTO WMExceMast VALUES (2, 'trial');");
@@ -86,7 +86,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job18_PromotionsAndSalesCodes()
+        public void PromotionsAndSalesCodes()
         {
             Sql("INSERT INTO PromoMast VALUES (1, '901', 'NEW10', 10, 1); INSERT INTO SaleCodeMast VALUES ('S1', 'Kiran');");
             Assert.Equal("1", bl.UpdatePromeDetail(Table("", "PromoID,Status", 1, 0)));
@@ -96,7 +96,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job19_OrdersAndInvoicesAndACancelledInvoice()
+        public void OrdersAndInvoicesAndACancelledInvoice()
         {
             Sql(Advisors + "INSERT INTO PlanMast VALUES (1, 'Gold', 'Y', 1000);");
             Assert.Equal(1, bl.OrderDetailSave(Set(Table("OrderMast", "IFAID,TrackID,Amount", 1, "T1", 1000), Table("OrderDeta", "AddonID,Amount", 1, 50))));
@@ -124,7 +124,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job20_GstOnInvoices()
+        public void GstOnInvoices()
         {
             Sql(Advisors + "INSERT INTO InvoMast (InvoMastID, IFAID, CustID, InvoNo) VALUES (1, 1, 501, 1);");
             bl.GSTPrint(1);
@@ -135,7 +135,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job21_SotsOrdersMailsAndCreditLedger()
+        public void SotsOrdersMailsAndCreditLedger()
         {
             Sql(@"INSERT INTO SOTSOrder (IFAID, TrackID, Amount) VALUES (1, 'S1', 500); INSERT INTO InvoMast (InvoMastID, IFAID, TotalAmount) VALUES (3, 1, 590);
                   INSERT INTO SOTSEmail (IFAID, CustID, MobiNo, MailStatus, LastUpdatedOn) VALUES (1, 501, '901', NULL, 20260105), (2, 502, '902', 'Sent', 20260201);");
@@ -148,7 +148,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job22_WalletAndValidationRecords()
+        public void WalletAndValidationRecords()
         {
             Sql("INSERT INTO WalletTran (WallTranID, IFAID, Amount) VALUES (1, 1, 500), (2, 1, -200), (3, 2, 50);");
             Assert.Equal(300.0, One(bl.CustWalletServiceGet(2).Tables[1])["Balance"]);

@@ -27,7 +27,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job1_ReferenceLookups()
+        public void ReferenceLookups()
         {
             Sql(@"INSERT INTO CompanyMast VALUES (1, 'Life Co', 1), (2, 'General Co', 0);
                   INSERT INTO SalutationMast VALUES (1, 'Mr');  INSERT INTO StateMast VALUES (1, 'Goa');
@@ -47,7 +47,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job2_SignInCheckMatchesAllThreeCredentials()
+        public void SignInCheckMatchesAllThreeCredentials()
         {
             Sql("INSERT INTO WCFAuthMast VALUES (3, 'app', 'secret')");
             LookUpBL bl = new LookUpBL();
@@ -56,7 +56,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job3_LastLoginOfNamedDatabase_AndMissingDatabaseRaises()
+        public void LastLoginOfNamedDatabase_AndMissingDatabaseRaises()
         {
             CreateDb("IFA12");
             Sql("INSERT INTO CSYSDAILY VALUES (1, 'u1', '2026-01-02'), (2, 'u2', '2026-03-04'), (3, 'u3', '2026-02-01')", "IFA12");
@@ -65,7 +65,7 @@ namespace VMGold.MF.Tests
         }
 
         [Fact]
-        public void Job5And6_RegisterThenSignInAndLicenceRefused()
+        public void RegisterThenSignInAndLicenceRefused()
         {
             Assert.True(new UserRegisterBL().SaveMasterDetail(Advisor("Asha"), UserDetail("asha@x.in", "pw1")));
             Assert.True(new UserRegisterBL().SaveMasterDetail(Advisor("Ravi"), UserDetail("ravi@x.in", "pw2")));
