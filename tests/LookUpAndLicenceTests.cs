@@ -7,25 +7,6 @@ namespace VMGold.MF.Tests
 {
     public class LookUpAndLicenceTests : TestDb
     {
-        private static DataSet UserDetail(string email, string password)
-        {
-            DataTable user = new DataTable("UserMast");
-            user.Columns.Add("EmailID");
-            user.Columns.Add("Password");
-            user.Rows.Add(email, password);
-            DataSet detail = new DataSet();
-            detail.Tables.Add(user);
-            return detail;
-        }
-
-        private static DataRow Advisor(string name)
-        {
-            DataTable master = new DataTable("IFAMast");
-            master.Columns.Add("IFAName");
-            master.Columns.Add("DomainName");
-            return master.Rows.Add(name, name + ".example");
-        }
-
         [Fact]
         public void ReferenceLookups()
         {
@@ -67,8 +48,8 @@ namespace VMGold.MF.Tests
         [Fact]
         public void RegisterThenSignInAndLicenceRefused()
         {
-            Assert.True(new UserRegisterBL().SaveMasterDetail(Advisor("Asha"), UserDetail("asha@x.in", "pw1")));
-            Assert.True(new UserRegisterBL().SaveMasterDetail(Advisor("Ravi"), UserDetail("ravi@x.in", "pw2")));
+            Assert.True(new UserRegisterBL().SaveMasterDetail(Table("IFAMast", "IFAName,DomainName", "Asha", "Asha.example").Rows[0], Set(Table("UserMast", "EmailID,Password", "asha@x.in", "pw1"))));
+            Assert.True(new UserRegisterBL().SaveMasterDetail(Table("IFAMast", "IFAName,DomainName", "Ravi", "Ravi.example").Rows[0], Set(Table("UserMast", "EmailID,Password", "ravi@x.in", "pw2"))));
             checklicenseBL licence = new checklicenseBL();
             Assert.Equal("2", licence.GetIFAID("ravi@x.in", "pw2"));
             Assert.Equal("", licence.GetIFAID("ravi@x.in", "wrong"));
